@@ -1,0 +1,104 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+
+namespace PridaRia.Common
+{
+    public class ImageProcessor
+    {
+        #region ResizeAndSave
+        /// <summary>
+        /// Scales to fit the limit on the side that overflows most and keeps the aspect ratio; a
+        /// limit of 0 means that side is unbounded.
+        /// </summary>
+        public static void ResizeAndSave(Stream fileStream, string fileName, string finalPath, int maxWidth, int maxHeight)
+        {
+            using (Bitmap bitmap = new Bitmap(fileStream))
+            {
+                int imageWidth = bitmap.Width;
+                int imageHeight = bitmap.Height;
+                int widthDifference = imageWidth - maxWidth;
+                int heightDifference = imageHeight - maxHeight;
+                // For example, 1600x900 with limits 800x600 gives differences of 800 and 300, so
+                // width rules: the ratio is 2 and the result is 800x450.
+                bool biggerWidth = maxWidth > 0 && imageWidth > maxWidth && widthDifference > -1 && (widthDifference > heightDifference || maxHeight.Equals(0));
+                bool biggerHeight = maxHeight > 0 && imageHeight > maxHeight && heightDifference > -1 && (heightDifference > widthDifference || maxWidth.Equals(0));
+                // A square image whose two differences are equal takes the height branch, even
+                // when it is smaller than the limits, so it gets scaled up.
+                if (biggerWidth || biggerHeight || imageWidth.Equals(imageHeight) && widthDifference.Equals(heightDifference))
+                {
+                    if (biggerWidth)
+                    {
+                        decimal ratio = Math.Abs((decimal)imageWidth / maxWidth);
+                        imageWidth = maxWidth;
+                        imageHeight = (int)Math.Round(imageHeight / ratio);
+                    }
+                    else
+                    {
+                        // A maxHeight of 0 here would divide by zero; the square case only reaches
+                        // this point when both differences are equal.
+                        var ratio = Math.Abs((decimal)imageHeight / maxHeight);
+                        imageHeight = maxHeight;
+                        imageWidth = (int)Math.Round(imageWidth / ratio);
+                    }
+                }
+                // Both disposed before the source bitmap, which must stay open while DrawImage
+                // reads from it.
+                using (var newImage = new Bitmap(bitmap, imageWidth, imageHeight))
+                {
+                    using (var g = Graphics.FromImage(newImage))
+                    {
+                        g.SmoothingMode = SmoothingMode.AntiAlias;
+                        g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                        g.DrawImage(bitmap, 0, 0, imageWidth, imageHeight);
+                        // The path and file name are joined with no separator, so finalPath must
+                        // end with one.
+                        newImage.Save(string.Format("{0}{1}", finalPath, fileName));
+                    }
+                }
+            }
+        }
+        #endregion
+        #region GenerateThumbnail
+        /// <summary>
+        /// This Function is used to 
+        /// 1) read the image file stream.
+        /// 2) generate thumb image.
+        /// 3) Save the thumb image on specified path.
+        /// </summary>
+        /// <param name="fileStream"></param>
+        /// <param name="fileName"></param>
+        /// <param name="thumbnailImagePath"></param>
+        /// <param name="height"></param>
+        /// <param name="width"></param>
+        public static void GenerateThumbnail(Stream fileStream, string fileName, string thumbnailImagePath, int height, int width)
+        {
+            // This checks fileName by itself, not the joined thumbnail path, so it is resolved
+            // against the working directory.
+            if (!File.Exists(fileName))
+            {
+                // The height and width parameters are in the reverse order of the
+                // GetThumbnailImage arguments; the size is fixed, with no aspect ratio kept.
+                using (Image fullImage = Image.FromStream(fileStream), img = fullImage.GetThumbnailImage(width, height, ThumbnailCallback, IntPtr.Zero))
+                {
+                    using (Graphics g = Graphics.FromImage(img))
+                    {
+                        g.SmoothingMode = SmoothingMode.AntiAlias;
+                        g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                        g.DrawImage(fullImage, 0, 0, width, height);
+                        img.Save(string.Format("{0}{1}", thumbnailImagePath, fileName));
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// A callback is required by GetThumbnailImage; returning false lets it carry on.
+        /// </summary>
+        public static bool ThumbnailCallback()
+        {
+            return false;
+        }
+        #endregion
+    }
+}
