@@ -24,9 +24,9 @@ namespace PridaRia.Common
                 // width rules: the ratio is 2 and the result is 800x450.
                 bool biggerWidth = maxWidth > 0 && imageWidth > maxWidth && widthDifference > -1 && (widthDifference > heightDifference || maxHeight.Equals(0));
                 bool biggerHeight = maxHeight > 0 && imageHeight > maxHeight && heightDifference > -1 && (heightDifference > widthDifference || maxWidth.Equals(0));
-                // A square image whose two differences are equal takes the height branch, even
-                // when it is smaller than the limits, so it gets scaled up.
-                if (biggerWidth || biggerHeight || imageWidth.Equals(imageHeight) && widthDifference.Equals(heightDifference))
+                // A square image whose two differences are equal takes the height branch when it
+                // overflows both limits.
+                if (biggerWidth || biggerHeight || imageWidth.Equals(imageHeight) && widthDifference.Equals(heightDifference) && maxHeight > 0 && heightDifference > 0)
                 {
                     if (biggerWidth)
                     {
@@ -36,8 +36,6 @@ namespace PridaRia.Common
                     }
                     else
                     {
-                        // A maxHeight of 0 here would divide by zero; the square case only reaches
-                        // this point when both differences are equal.
                         var ratio = Math.Abs((decimal)imageHeight / maxHeight);
                         imageHeight = maxHeight;
                         imageWidth = (int)Math.Round(imageWidth / ratio);
@@ -74,9 +72,7 @@ namespace PridaRia.Common
         /// <param name="width"></param>
         public static void GenerateThumbnail(Stream fileStream, string fileName, string thumbnailImagePath, int height, int width)
         {
-            // This checks fileName by itself, not the joined thumbnail path, so it is resolved
-            // against the working directory.
-            if (!File.Exists(fileName))
+            if (!File.Exists(string.Format("{0}{1}", thumbnailImagePath, fileName)))
             {
                 // The height and width parameters are in the reverse order of the
                 // GetThumbnailImage arguments; the size is fixed, with no aspect ratio kept.
