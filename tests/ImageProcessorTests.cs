@@ -27,6 +27,7 @@ namespace PridaRia.Tests
 
         [Theory]
         [InlineData(1600, 900, 800, 600, 800, 450)]
+        [InlineData(2000, 1000, 1500, 600, 1200, 600)]
         [InlineData(1000, 1000, 800, 800, 800, 800)]
         [InlineData(100, 100, 800, 800, 100, 100)]
         [InlineData(100, 100, 0, 0, 100, 100)]

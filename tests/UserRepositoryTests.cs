@@ -22,7 +22,8 @@ namespace PridaRia.Tests
             int userID = UserRepository.AuthenticateUser("admin", "admin").UserID;
             try
             {
-                UserRepository.UpdateAdminPassword(userID, "changed");
+                Assert.Equal(1, UserRepository.UpdateAdminPassword(userID, "changed"));
+                Assert.Equal(-1, UserRepository.UpdateAdminPassword(userID, new string('x', 51)));
                 Assert.Null(UserRepository.AuthenticateUser("admin", "admin"));
                 Assert.Equal(userID, UserRepository.AuthenticateUser("admin", "changed").UserID);
             }

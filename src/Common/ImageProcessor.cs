@@ -20,10 +20,10 @@ namespace PridaRia.Common
                 int imageHeight = bitmap.Height;
                 int widthDifference = imageWidth - maxWidth;
                 int heightDifference = imageHeight - maxHeight;
-                // For example, 1600x900 with limits 800x600 gives differences of 800 and 300, so
-                // width rules: the ratio is 2 and the result is 800x450.
-                bool biggerWidth = maxWidth > 0 && imageWidth > maxWidth && widthDifference > -1 && (widthDifference > heightDifference || maxHeight.Equals(0));
-                bool biggerHeight = maxHeight > 0 && imageHeight > maxHeight && heightDifference > -1 && (heightDifference > widthDifference || maxWidth.Equals(0));
+                // For example, 1600x900 with limits 800x600 gives ratios of 2 and 1.5, so width
+                // rules and the result is 800x450; equal ratios take the height branch.
+                bool biggerWidth = maxWidth > 0 && imageWidth > maxWidth && widthDifference > -1 && (maxHeight.Equals(0) || (decimal)imageWidth / maxWidth > (decimal)imageHeight / maxHeight);
+                bool biggerHeight = maxHeight > 0 && imageHeight > maxHeight && heightDifference > -1 && (maxWidth.Equals(0) || (decimal)imageHeight / maxHeight >= (decimal)imageWidth / maxWidth);
                 // A square image whose two differences are equal takes the height branch when it
                 // overflows both limits.
                 if (biggerWidth || biggerHeight || imageWidth.Equals(imageHeight) && widthDifference.Equals(heightDifference) && maxHeight > 0 && heightDifference > 0)

@@ -54,20 +54,20 @@ namespace PridaRia.Repository
         #endregion
         #region UpdateAdminPassword
         /// <summary>
-        /// Gives no result and ignores every failure, so callers never learn whether the password
-        /// changed.
+        /// Returns 1 when the password is saved, or -1 on any failure.
         /// </summary>
-        public static void UpdateAdminPassword(int userID, string password)
+        public static int UpdateAdminPassword(int userID, string password)
         {
             try
             {
                 //Create Instance of a database
                 Microsoft.Practices.EnterpriseLibrary.Data.Database db = DB.Create();
                 db.ExecuteNonQuery(DBProcedure.UPDATE_ADMINPASSWORD, userID, password);
+                return 1;
             }
             catch (Exception)
             {
-                
+                return -1;
             }
         }
         #endregion
