@@ -24,9 +24,7 @@ namespace PridaRia.Common
                 // rules and the result is 800x450; equal ratios take the height branch.
                 bool biggerWidth = maxWidth > 0 && imageWidth > maxWidth && widthDifference > -1 && (maxHeight.Equals(0) || (decimal)imageWidth / maxWidth > (decimal)imageHeight / maxHeight);
                 bool biggerHeight = maxHeight > 0 && imageHeight > maxHeight && heightDifference > -1 && (maxWidth.Equals(0) || (decimal)imageHeight / maxHeight >= (decimal)imageWidth / maxWidth);
-                // A square image whose two differences are equal takes the height branch when it
-                // overflows both limits.
-                if (biggerWidth || biggerHeight || imageWidth.Equals(imageHeight) && widthDifference.Equals(heightDifference) && maxHeight > 0 && heightDifference > 0)
+                if (biggerWidth || biggerHeight)
                 {
                     if (biggerWidth)
                     {
