@@ -33,7 +33,6 @@ namespace PridaRia.Repository
             try
             {
                 PageEntity page = null;
-                List<PageEntity> pages = new List<PageEntity>();
                 // Positional arguments are matched to the procedure's parameters in order, so the
                 // argument order must follow the procedure's parameter list.
                 DataTable dt = DB.Create().ExecuteDataSet(DBProcedure.GET_PAGEBYID, pageID).Tables[0];

@@ -58,7 +58,7 @@ namespace PridaRia.Repository
             try
             {
                 CategoryEntity category = null;
-                List<CategoryEntity> allCategory = new List<CategoryEntity>(); ;
+                List<CategoryEntity> allCategory = new List<CategoryEntity>();
                 DataTable dt = DB.Create().ExecuteDataSet(DBProcedure.GET_ALLCATEGORIES).Tables[0];
                 foreach (DataRow dr in dt.Rows)
                 {
