@@ -18,12 +18,10 @@ namespace PridaRia.Common
             {
                 int imageWidth = bitmap.Width;
                 int imageHeight = bitmap.Height;
-                int widthDifference = imageWidth - maxWidth;
-                int heightDifference = imageHeight - maxHeight;
                 // For example, 1600x900 with limits 800x600 gives ratios of 2 and 1.5, so width
                 // rules and the result is 800x450; equal ratios take the height branch.
-                bool biggerWidth = maxWidth > 0 && imageWidth > maxWidth && widthDifference > -1 && (maxHeight.Equals(0) || (decimal)imageWidth / maxWidth > (decimal)imageHeight / maxHeight);
-                bool biggerHeight = maxHeight > 0 && imageHeight > maxHeight && heightDifference > -1 && (maxWidth.Equals(0) || (decimal)imageHeight / maxHeight >= (decimal)imageWidth / maxWidth);
+                bool biggerWidth = maxWidth > 0 && imageWidth > maxWidth && (maxHeight == 0 || (decimal)imageWidth / maxWidth > (decimal)imageHeight / maxHeight);
+                bool biggerHeight = maxHeight > 0 && imageHeight > maxHeight && (maxWidth == 0 || (decimal)imageHeight / maxHeight >= (decimal)imageWidth / maxWidth);
                 if (biggerWidth || biggerHeight)
                 {
                     if (biggerWidth)
@@ -46,7 +44,7 @@ namespace PridaRia.Common
                     using (var g = Graphics.FromImage(newImage))
                     {
                         g.SmoothingMode = SmoothingMode.AntiAlias;
-                        g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                        g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                         g.DrawImage(bitmap, 0, 0, imageWidth, imageHeight);
                         // The path and file name are joined with no separator, so finalPath must
                         // end with one.
