@@ -169,7 +169,7 @@ namespace PridaRia.Common
             return -1;
         }
         #endregion
-        #region GetInteger
+        #region GetUInteger
         public static uint GetUInteger(DataRow dr, string colName)
         {
             try
